@@ -150,7 +150,7 @@ namespace Pub_Control
                 this.DeleteBillSub(lngBillKey);
                 foreach (Clsxt_ICSchemeSub oSubRow in DetailColl)
                 {
-                    oCn.RunProc("Insert into xt_ICSchemeSub  (HInterID,HKey,HValue) values(" + this.HInterID.ToString() + ",'" + SqlText(oSubRow.HKey.ToString()) + "','" + SqlText(oSubRow.HValue.ToString()) + "') ");
+                    oCn.RunProc("Insert into xt_ICSchemeSub  (HInterID,HKey,HValue) values(" + lngBillKey.ToString() + ",'" + SqlText(oSubRow.HKey.ToString()) + "','" + SqlText(oSubRow.HValue.ToString()) + "') ");
                 }
                 sReturn = "修改单据成功！";
                 oCn.Commit();
