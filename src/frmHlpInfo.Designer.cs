@@ -321,6 +321,7 @@ namespace Pub_Control
             // 
             // timer1
             // 
+            this.timer1.Enabled = true;
             this.timer1.Tick += new System.EventHandler(this.timer1_Tick);
             // 
             // imageList1
