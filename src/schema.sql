@@ -1,5 +1,5 @@
--- Pub_Control schema, in SQL Server's dialect as MariaDB's MSSQL mode takes it: the filter-scheme
--- store and the counter behind ClsPub.CreateBillID. Running it again changes nothing.
+-- Pub_Control schema for the MariaDB that stands in for SQL Server (db/start.sh loads it): the
+-- filter-scheme store and the counter behind ClsPub.CreateBillID. Running it again changes nothing.
 create table if not exists xt_ICSchemeMain (
   HBillType varchar(50) not null,
   HInterID bigint not null primary key,

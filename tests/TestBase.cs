@@ -13,15 +13,21 @@ using Xunit;
 /// files a test writes start afresh. The database is the one db/start.sh serves, with
 /// example/sample.sql loaded.
 /// </summary>
-public abstract class TestBase
+public abstract class TestBase : IDisposable
 {
+    private readonly string sAppPath = Path.Combine(Path.GetTempPath(), "pub_control_" + Guid.NewGuid().ToString("N"));
+
     protected TestBase()
     {
-        string sAppPath = Path.Combine(Path.GetTempPath(), "pub_control_" + Guid.NewGuid().ToString("N"));
         Directory.CreateDirectory(sAppPath);
         File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Pub_Class.ini"), Path.Combine(sAppPath, "Pub_Class.ini"));
         ClsPub.AppPath = sAppPath;
         ClsPub.CurUserName = "tester";
+    }
+
+    public void Dispose()
+    {
+        Directory.Delete(sAppPath, true);
     }
 
     protected static T Field<T>(object oForm, string sName)

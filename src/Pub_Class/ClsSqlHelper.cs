@@ -14,13 +14,18 @@ namespace Pub_Class
         private readonly MySqlConnection oConn = new MySqlConnection();
         private MySqlTransaction oTran;
 
-        private MySqlCommand Command(string sSql)
+        private void Open()
         {
             if (oConn.State != ConnectionState.Open)
             {
                 oConn.ConnectionString = ClsIni.ReadIni("Database", "ConnectionString", Path.Combine(ClsPub.AppPath, "Pub_Class.ini"));
                 oConn.Open();
             }
+        }
+
+        private MySqlCommand Command(string sSql)
+        {
+            Open();
             return new MySqlCommand(sSql, oConn, oTran);
         }
 
@@ -75,7 +80,7 @@ namespace Pub_Class
 
         public void BeginTran()
         {
-            Command("");
+            Open();
             oTran = oConn.BeginTransaction();
         }
 
