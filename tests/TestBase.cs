@@ -15,7 +15,7 @@ using Xunit;
 /// </summary>
 public abstract class TestBase : IDisposable
 {
-    private readonly string sAppPath = Path.Combine(Path.GetTempPath(), "pub_control_" + Guid.NewGuid().ToString("N"));
+    private readonly string sAppPath = Path.Combine(Path.GetTempPath(), "pub_control_test_" + Guid.NewGuid().ToString("N"));
 
     protected TestBase()
     {
@@ -38,12 +38,12 @@ public abstract class TestBase : IDisposable
     // Raises an event the way a user's action does, through the control's protected On… method.
     protected static void Raise(Control oControl, string sMethod, EventArgs e)
     {
-        Type t = oControl.GetType();
-        while (t.GetMethod(sMethod, BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { e.GetType() }, null) == null)
+        MethodInfo oMethod = null;
+        for (Type t = oControl.GetType(); oMethod == null; t = t.BaseType)
         {
-            t = t.BaseType;
+            oMethod = t.GetMethod(sMethod, BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { e.GetType() }, null);
         }
-        t.GetMethod(sMethod, BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { e.GetType() }, null).Invoke(oControl, new object[] { e });
+        oMethod.Invoke(oControl, new object[] { e });
     }
 
     protected static void Enter(TextBox oBox)
