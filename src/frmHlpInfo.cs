@@ -212,6 +212,12 @@ namespace Pub_Control
                     case 4:
                         sqry = " and HPicNo like '%" + SqlText(txtFindInfo.Text.Trim()) + "%'";
                         break;
+                    case 5:
+                        sqry = " and HUnitNumber like '%" + SqlText(txtFindInfo.Text.Trim()) + "%'";
+                        break;
+                    case 6:
+                        sqry = " and Hunitname like '%" + SqlText(txtFindInfo.Text.Trim()) + "%'";
+                        break;
                     default:
                         sqry = "and Hnumber like '%" + SqlText(txtFindInfo.Text.Trim()) + "%'";
                         break;
@@ -237,6 +243,12 @@ namespace Pub_Control
                             break;
                         case 4:
                             sqry2 = " and HPicNo like '%" + SqlText(txtFindInfo2.Text.Trim()) + "%'";
+                            break;
+                        case 5:
+                            sqry2 = " and HUnitNumber like '%" + SqlText(txtFindInfo2.Text.Trim()) + "%'";
+                            break;
+                        case 6:
+                            sqry2 = " and Hunitname like '%" + SqlText(txtFindInfo2.Text.Trim()) + "%'";
                             break;
                         default:
                             sqry2 = " and Hnumber like '%" + SqlText(txtFindInfo2.Text.Trim()) + "%'";

@@ -62,6 +62,15 @@ public class HlpInfoTests : TestBase
             oForm.txtFindInfo.Text = "";
             Field<ToolStripButton>(oForm, "cx").PerformClick();
             Assert.Equal(new[] { "01.002", "01.01.001", "01.01.002", "02.002" }, Codes(oForm.grdShow));
+
+            oForm.grdShow.CurrentCell = oForm.grdShow.Rows[0].Cells["单位代码"];
+            Raise(oForm.grdShow, "OnClick", EventArgs.Empty);
+            oForm.grdShow.CurrentCell = oForm.grdShow.Rows[0].Cells["计量单位"];
+            Raise(oForm.grdShow, "OnMouseClick", new MouseEventArgs(MouseButtons.Right, 1, 0, 0, 0));
+            oForm.txtFindInfo.Text = "KG";
+            oForm.txtFindInfo2.Text = "千克";
+            Enter(oForm.txtFindInfo);
+            Assert.Equal(new[] { "01.01.001", "01.01.002" }, Codes(oForm.grdShow));
         }
     }
 
