@@ -150,8 +150,8 @@ namespace Pub_Control
                 {
                     // Node keys are "T" followed by HItemID, so dropping the first character gives
                     // the parent id; the root "T0" yields 0. A key that is not numeric throws
-                    // before the children are cleared, and the empty catch leaves the node as it
-                    // was.
+                    // before the children are cleared, and the catch reports it and leaves the
+                    // node as it was.
                     long lMainBillClass = Convert.ToInt64(sNode.Name.Substring(1, sNode.Name.Length - 1));
 
                     sNode.Nodes.Clear();
@@ -170,8 +170,9 @@ namespace Pub_Control
 
                     sNode.Expand();
                 }
-                catch (System.Exception)
+                catch (System.Exception err)
                 {
+                    MessageBox.Show(this, "加载树型失败！" + err.Message, "提示");
                 }
             }
         }

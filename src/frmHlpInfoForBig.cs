@@ -334,8 +334,8 @@ namespace Pub_Control
                 Int64 pid;
                 // The node name is "T" followed by the item id, so dropping the first character
                 // gives the parent id; the root "T0" yields 0. A name that does not parse throws
-                // before the Clear below, and the empty catch leaves the node's existing children
-                // untouched.
+                // before the Clear below, and the catch reports it and leaves the node's existing
+                // children untouched.
                 pid = Convert.ToInt64(sNode.Name.Substring(1, sNode.Name.Length - 1));
 
                 sNode.Nodes.Clear();
@@ -355,8 +355,9 @@ namespace Pub_Control
                 }
                 sNode.Expand();
             }
-            catch (System.Exception)
+            catch (System.Exception ex)
             {
+                MessageBox.Show(this, "加载树型失败！" + ex.Message, "提示");
             }
         }
 
