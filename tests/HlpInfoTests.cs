@@ -40,17 +40,24 @@ public class HlpInfoTests : TestBase
         }
     }
 
+    // Picks the primary filter column with a click and the secondary with a right-click, as a
+    // user does, then fills both texts.
+    private static void Filter(frmHlpInfo oForm, string sColumn, string sText, string sColumn2, string sText2)
+    {
+        oForm.grdShow.CurrentCell = oForm.grdShow.Rows[0].Cells[sColumn];
+        Raise(oForm.grdShow, "OnClick", EventArgs.Empty);
+        oForm.grdShow.CurrentCell = oForm.grdShow.Rows[0].Cells[sColumn2];
+        Raise(oForm.grdShow, "OnMouseClick", new MouseEventArgs(MouseButtons.Right, 1, 0, 0, 0));
+        oForm.txtFindInfo.Text = sText;
+        oForm.txtFindInfo2.Text = sText2;
+    }
+
     [Fact]
     public void FiltersOnClickedColumnsWithBothTextsAndWhere()
     {
         using (frmHlpInfo oForm = Open(" and HUnitNumber<>'SET'"))
         {
-            oForm.grdShow.CurrentCell = oForm.grdShow.Rows[0].Cells["物料名称"];
-            Raise(oForm.grdShow, "OnClick", EventArgs.Empty);
-            oForm.grdShow.CurrentCell = oForm.grdShow.Rows[0].Cells["规格型号"];
-            Raise(oForm.grdShow, "OnMouseClick", new MouseEventArgs(MouseButtons.Right, 1, 0, 0, 0));
-            oForm.txtFindInfo.Text = "钢";
-            oForm.txtFindInfo2.Text = "L";
+            Filter(oForm, "物料名称", "钢", "规格型号", "L");
             Enter(oForm.txtFindInfo);
             Assert.Equal(new[] { "01.01.002" }, Codes(oForm.grdShow));
 
@@ -63,12 +70,7 @@ public class HlpInfoTests : TestBase
             Field<ToolStripButton>(oForm, "cx").PerformClick();
             Assert.Equal(new[] { "01.002", "01.01.001", "01.01.002", "02.002" }, Codes(oForm.grdShow));
 
-            oForm.grdShow.CurrentCell = oForm.grdShow.Rows[0].Cells["单位代码"];
-            Raise(oForm.grdShow, "OnClick", EventArgs.Empty);
-            oForm.grdShow.CurrentCell = oForm.grdShow.Rows[0].Cells["计量单位"];
-            Raise(oForm.grdShow, "OnMouseClick", new MouseEventArgs(MouseButtons.Right, 1, 0, 0, 0));
-            oForm.txtFindInfo.Text = "KG";
-            oForm.txtFindInfo2.Text = "千克";
+            Filter(oForm, "单位代码", "KG", "计量单位", "千克");
             Enter(oForm.txtFindInfo);
             Assert.Equal(new[] { "01.01.001", "01.01.002" }, Codes(oForm.grdShow));
         }
