@@ -272,8 +272,7 @@ namespace Pub_Control
         }
         private void ExecSQL(string sSQL)
         {
-            DataSet dsTmp = new DataSet();
-            dsTmp = oCn.RunProcReturn(sSQL, sBill);
+            DataSet dsTmp = oCn.RunProcReturn(sSQL, sBill);
 
             // Rebinding rebuilds the columns, so CurCol and Cur2Col are indexes into the latest
             // result.
@@ -305,9 +304,7 @@ namespace Pub_Control
                 string sqry = "";
                 if (CurNode != null)
                 {
-                    char kyChar;
-                    kyChar = System.Convert.ToChar("~");
-                    string[] parts = CurNode.Text.Split(kyChar);
+                    string[] parts = CurNode.Text.Split('~');
                     // "01.02~Steel" filters on Hnumber like '01.02%'. The root's text comes from
                     // the form caption, which has no "~", so the root lists every row. Unlike
                     // QueryText, this query uses neither text box nor sSQLWhere.

@@ -82,8 +82,6 @@ namespace Pub_Control
         }
         private void SetCombColumn()
         {
-            char comma = Convert.ToChar(",");
-            char line = Convert.ToChar("|");
              string str1 = ClsIni.ReadIni(this.sBill, "cmb1", ClsPub.AppPath + "\\ControlInfo.ini");
             string str2 = ClsIni.ReadIni(this.sBill, "cmb2", ClsPub.AppPath + "\\ControlInfo.ini");
             string str3 = ClsIni.ReadIni(this.sBill, "cmb3", ClsPub.AppPath + "\\ControlInfo.ini");
@@ -152,7 +150,6 @@ namespace Pub_Control
         }
         private void SetViewConditionName()
         {
-            DataSet ds = new DataSet();
              
 
             // When there is no bill name, the method returns before the lists are cleared.
@@ -162,7 +159,7 @@ namespace Pub_Control
             }
             // sBill is matched against table_name, so it must name a table or view in the current
             // database. If it does not, the lists come back empty.
-            ds = oCn.RunProcReturn("select column_name,data_type from information_schema.columns where table_name ='" + QuoteValue(this.sBill.Trim()) + "' order by  ORDINAL_POSITION", "information");
+            DataSet ds = oCn.RunProcReturn("select column_name,data_type from information_schema.columns where table_name ='" + QuoteValue(this.sBill.Trim()) + "' order by  ORDINAL_POSITION", "information");
      
             this.cmbFindInfo.Items.Clear();
             this.cmbFindInfo2.Items.Clear();
@@ -247,7 +244,7 @@ namespace Pub_Control
         {
             // The timer fires once. It stops itself and then puts sTitle in the caption.
             timer1.Enabled = false;
-            this.Text = sTitle; ;
+            this.Text = sTitle;
         }
 
 
@@ -255,7 +252,6 @@ namespace Pub_Control
 
         private void BackData()
         {
-            ClsIni clsIni = new ClsIni(); 
 
 
             // The filters and layout are saved only on confirm. Cancel keeps the values from the
@@ -341,11 +337,10 @@ namespace Pub_Control
                 sNode.Nodes.Clear();
 
                 string strsql;
-                DataSet ds = new DataSet();
                 // Only rows with HEndFlag=0 become tree nodes, and only those whose HParentID
                 // equals this node's id, so the tree loads one level per call.
                 strsql = "select HItemID," + sNumberColName + " 代码," + sNameColName + " 名称 from " + sBill + " where HEndFlag=0 and   HParentID='" + pid.ToString() + "'  order by " + sNumberColName + "";
-                ds = oCn.RunProcReturn(strsql, sBill);
+                DataSet ds = oCn.RunProcReturn(strsql, sBill);
                 for (int i = 0; i < ds.Tables[0].Rows.Count; i++)
                 {
                     // The "T"+HItemID name and the "code~name" text are read back by LoadAllNodes
@@ -437,8 +432,7 @@ namespace Pub_Control
 
         private void ExecSQL(string sSQL)
         {
-            DataSet ds = new DataSet();
-            ds = oCn.RunProcReturn(sSQL,sBill);
+            DataSet ds = oCn.RunProcReturn(sSQL,sBill);
             // Binding a new view regenerates the columns, so the visibility rules below are
             // reapplied on every query.
             grdShow.DataSource = ds.Tables[0].DefaultView;
@@ -467,9 +461,7 @@ namespace Pub_Control
 
                 if(CurNode!=null)//参与查询; 
                 {
-                    char ch = Convert.ToChar("~");
-                    string[] s = CurNode.Text.Split(ch);
-                    Int64 op1 = ClsPub.isLong(CurNode.Name.Substring(1, CurNode.Name.Length - 1));
+                    string[] s = CurNode.Text.Split('~');
                     // Text without "~", such as the root's label, adds no code filter, and every
                     // record is listed.
                     if (s.Length > 1)
@@ -527,7 +519,6 @@ namespace Pub_Control
 
         private void grdShow_Click(object sender, System.EventArgs e)
         {
-            DataGridViewCell odvCell = grdShow.CurrentCell;
         }
 
         private void txtFindInfo_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
