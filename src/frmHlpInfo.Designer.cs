@@ -297,7 +297,7 @@ namespace Pub_Control
             this.tvTree.Name = "tvTree";
             this.tvTree.Size = new System.Drawing.Size(216, 498);
             this.tvTree.TabIndex = 15;
-            this.tvTree.NodeMouseClick += new System.Windows.Forms.TreeNodeMouseClickEventHandler(this.tvProcess_NodeMouseClick);
+            this.tvTree.NodeMouseClick += new System.Windows.Forms.TreeNodeMouseClickEventHandler(this.tvTree_NodeMouseClick);
             // 
             // grdShow
             // 

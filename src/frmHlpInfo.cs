@@ -107,7 +107,7 @@ namespace Pub_Control
         {
             BackData();
         }
-        private void tvProcess_NodeMouseClick(object sender, TreeNodeMouseClickEventArgs e)
+        private void tvTree_NodeMouseClick(object sender, TreeNodeMouseClickEventArgs e)
         {
             CurNode = e.Node;
             if (CurNode != null)

@@ -290,7 +290,7 @@ namespace Pub_Control
             BackData();
         }
 
-        private void tvProcess_NodeMouseClick(object sender, System.Windows.Forms.TreeNodeMouseClickEventArgs e)
+        private void tvTree_NodeMouseClick(object sender, System.Windows.Forms.TreeNodeMouseClickEventArgs e)
         {
             CurNode = e.Node;
             if (CurNode != null)
@@ -1007,7 +1007,7 @@ namespace Pub_Control
             this.tvTree.Name = "tvTree";
             this.tvTree.Size = new System.Drawing.Size(323, 616);
             this.tvTree.TabIndex = 15;
-            this.tvTree.NodeMouseClick += new System.Windows.Forms.TreeNodeMouseClickEventHandler(this.tvProcess_NodeMouseClick);
+            this.tvTree.NodeMouseClick += new System.Windows.Forms.TreeNodeMouseClickEventHandler(this.tvTree_NodeMouseClick);
             // 
             // grdShow
             // 
