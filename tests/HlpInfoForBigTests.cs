@@ -75,11 +75,7 @@ public class HlpInfoForBigTests : TestBase
     {
         using (frmHlpInfoForBig oForm = Open())
         {
-            TreeView tvTree = Field<TreeView>(oForm, "tvTree");
-            TreeNode oMaterials = tvTree.Nodes[0].Nodes[0];
-            ClickNode(tvTree, oMaterials);
-            Assert.Equal(new[] { "01.01~钢材" }, HlpInfoTests.Texts(oMaterials));
-            Assert.Equal(new[] { "01.002", "01.01.001", "01.01.002" }, HlpInfoTests.Codes(oForm.grdShow));
+            HlpInfoTests.ClickMaterials(oForm, oForm.grdShow);
         }
     }
 

@@ -24,6 +24,17 @@ public class HlpInfoTests : TestBase
         return oNode.Nodes.Cast<TreeNode>().Select(n => n.Text).ToArray();
     }
 
+    // Clicks 01~原材料, which loads its one sub-category and lists the items under its code.
+    internal static TreeNode ClickMaterials(Form oForm, DataGridView grdShow)
+    {
+        TreeView tvTree = Field<TreeView>(oForm, "tvTree");
+        TreeNode oMaterials = tvTree.Nodes[0].Nodes[0];
+        ClickNode(tvTree, oMaterials);
+        Assert.Equal(new[] { "01.01~钢材" }, Texts(oMaterials));
+        Assert.Equal(new[] { "01.002", "01.01.001", "01.01.002" }, Codes(grdShow));
+        return oMaterials;
+    }
+
     [Fact]
     public void OpensWithCategoriesInTreeAndAllItemsInGrid()
     {
@@ -81,11 +92,8 @@ public class HlpInfoTests : TestBase
     {
         using (frmHlpInfo oForm = Open())
         {
-            TreeView tvTree = Field<TreeView>(oForm, "tvTree");
-            TreeNode oMaterials = tvTree.Nodes[0].Nodes[0];
-            ClickNode(tvTree, oMaterials);
-            Assert.Equal(new[] { "01.01~钢材" }, Texts(oMaterials));
-            Assert.Equal(new[] { "01.002", "01.01.001", "01.01.002" }, Codes(oForm.grdShow));
+            TreeNode oMaterials = ClickMaterials(oForm, oForm.grdShow);
+            TreeView tvTree = oMaterials.TreeView;
 
             TreeNode oSteel = oMaterials.Nodes[0];
             ClickNode(tvTree, oMaterials);
